@@ -99,8 +99,8 @@ namespace EvtaDex.SharePoint.Portal.METAViewer
             string metaUrl = string.Empty;
             int id = 0;
             // Only positive integer ids produce a display-form address; "0", negatives or
-            // non-numeric ids leave it empty, e.g. "12" gives listUrl + "?ID=12".
-            if (int.TryParse(itemId, out id) == true && id >0 )
+            // non-numeric ids leave it empty, e.g. "12" gives listUrl + "?ID=12"; an empty listUrl (no list found) leaves it empty too.
+            if (int.TryParse(itemId, out id) == true && id >0 && !string.IsNullOrEmpty(listUrl))
                 metaUrl = HttpUtility.UrlDecode(listUrl + "?ID=" + itemId);
 
             return metaUrl;
