@@ -1,0 +1,1 @@
+<%@ Page Inherits="EvtaDex.SharePoint.Portal.METAViewer.METARedirect" %>
