@@ -23,16 +23,18 @@ namespace EvtaDex.SharePoint.Portal.Tests
         {
             string root = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../.."));
             start = Process.Start(new ProcessStartInfo("bash", "start") { WorkingDirectory = root });
-            for (DateTime until = DateTime.Now.AddMinutes(3); ; Thread.Sleep(1000))
+            for (DateTime until = DateTime.Now.AddMinutes(3); DateTime.Now < until && !start.HasExited; Thread.Sleep(1000))
             {
                 try
                 {
                     if (Client.GetAsync("").Result.StatusCode != HttpStatusCode.BadGateway) return;
                 }
-                catch (AggregateException) when (DateTime.Now < until && !start.HasExited)
+                catch (AggregateException)
                 {
                 }
             }
+            Dispose();
+            throw new TimeoutException("The page did not answer after the start command.");
         }
 
         public void Dispose()
