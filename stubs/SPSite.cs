@@ -23,7 +23,7 @@ namespace Microsoft.SharePoint
         }
     }
 
-    public class SPWeb
+    public class SPWeb : IDisposable
     {
         // A list id that is not here throws KeyNotFoundException, as a missing list does.
         public readonly Dictionary<Guid, SPList> Lists = new Dictionary<Guid, SPList>();
@@ -34,6 +34,10 @@ namespace Microsoft.SharePoint
             {
                 Lists[new Guid(key)] = new SPList(WebConfigurationManager.AppSettings[key]);
             }
+        }
+
+        public void Dispose()
+        {
         }
     }
 

@@ -63,12 +63,15 @@ namespace EvtaDex.SharePoint.Portal.Tests
             return response.Headers.GetValues("Location").Single();
         }
 
-        [Fact]
-        public void FullLinkRedirectsWithItemAndDisplayFormUrls()
+        // The Documents list's display form is web-relative (no leading slash).
+        [Theory]
+        [InlineData("Tasks", TasksList)]
+        [InlineData("Documents", "0d9e8c7b-6a5f-4e3d-9c2b-1a0f9e8d7c6b")]
+        public void FullLinkRedirectsWithItemAndDisplayFormUrls(string list, string listId)
         {
-            Assert.Equal(Viewer + "http%3a%2f%2fintranet.test%2fsites%2fa%2fLists%2fTasks%2f12_.000"
-                + "&metaurl=http%3a%2f%2fintranet.test%2fsites%2fa%2fLists%2fTasks%2fDispForm.aspx%3fID%3d12",
-                Location("12", "/Lists/Tasks/12_.000", TasksList));
+            Assert.Equal(Viewer + "http%3a%2f%2fintranet.test%2fsites%2fa%2fLists%2f" + list + "%2f12_.000"
+                + "&metaurl=http%3a%2f%2fintranet.test%2fsites%2fa%2fLists%2f" + list + "%2fDispForm.aspx%3fID%3d12",
+                Location("12", "/Lists/" + list + "/12_.000", listId));
         }
 
         [Theory]

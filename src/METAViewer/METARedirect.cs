@@ -60,9 +60,9 @@ namespace EvtaDex.SharePoint.Portal.METAViewer
 
                 if (!string.IsNullOrEmpty(metaUrl))
                 {
-                    // The display-form URL from the list is relative, so the site URL is prefixed
+                    // The display-form URL from the list is relative, so it is joined to the site URL
                     // before encoding.
-                    navigateTo += "&metaurl=" + HttpUtility.UrlEncode(siteUrl + metaUrl);
+                    navigateTo += "&metaurl=" + HttpUtility.UrlEncode(SPUrlUtility.CombineUrl(siteUrl, metaUrl));
                 }
                 SPUtility.Redirect(navigateTo, SPRedirectFlags.Default, this.Context);
             }
@@ -81,9 +81,11 @@ namespace EvtaDex.SharePoint.Portal.METAViewer
                 Guid id = new Guid(listId);
                 using (SPSite site = new SPSite(itemUrl))
                 {
-                    SPWeb web = site.OpenWeb();
-                    SPList list = web.Lists[id];
-                    listUrl = list.Forms[PAGETYPE.PAGE_DISPLAYFORM].Url;
+                    using (SPWeb web = site.OpenWeb())
+                    {
+                        SPList list = web.Lists[id];
+                        listUrl = list.Forms[PAGETYPE.PAGE_DISPLAYFORM].Url;
+                    }
                 }
             }
             catch {
