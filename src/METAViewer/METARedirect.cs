@@ -14,7 +14,7 @@ namespace EvtaDex.SharePoint.Portal.METAViewer
         {
             try
             {
-                string itemId, itemUrl, listId, siteUrl, recurenceId;
+                string itemId, itemUrl, listId, siteUrl, recurrenceId;
                 string url = string.Empty;
                 string metaUrl = string.Empty;
 
@@ -37,8 +37,8 @@ namespace EvtaDex.SharePoint.Portal.METAViewer
                 siteUrl = Request.QueryString["SiteUrl"];
                 if (siteUrl == "{SiteUrl}") siteUrl = string.Empty;
                 
-                recurenceId = Request.QueryString["RecurrenceId"];
-                if (recurenceId == "{RecurrenceId}") recurenceId = string.Empty;
+                recurrenceId = Request.QueryString["RecurrenceId"];
+                if (recurrenceId == "{RecurrenceId}") recurrenceId = string.Empty;
                 
                 url = siteUrl + itemUrl;
 
